@@ -1,15 +1,11 @@
-/* Stand-in for Windows' user32.dll: MessageBoxW writes the title and the text to stderr as UTF-8. */
+/* Stand-in for Windows' user32.dll: MessageBoxW writes the title and the text to stderr. */
 #include <stdio.h>
 
 static void put(const unsigned short *s)
 {
+    // Only the ASCII that the launcher's own message uses is written as is.
     for (; *s; s++)
-        if (*s < 0x80)
-            fputc(*s, stderr);
-        else if (*s < 0x800)
-            fprintf(stderr, "%c%c", 0xC0 | *s >> 6, 0x80 | (*s & 0x3F));
-        else
-            fprintf(stderr, "%c%c%c", 0xE0 | *s >> 12, 0x80 | (*s >> 6 & 0x3F), 0x80 | (*s & 0x3F));
+        fputc(*s < 0x80 ? *s : '?', stderr);
     fputc('\n', stderr);
 }
 
