@@ -18,9 +18,9 @@ internal static class PortableLauncher
             string commandLine = Environment.CommandLine;
             // Skip the launcher's own path, quoted or not, so only the raw argument text is
             // forwarded unchanged.
-            int arguments = commandLine.StartsWith("\"") ? commandLine.IndexOf('"', 1) + 1 : commandLine.IndexOf(' ');
+            int argumentsStart = commandLine.StartsWith("\"") ? commandLine.IndexOf('"', 1) + 1 : commandLine.IndexOf(' ');
             // A negative index means no space after an unquoted path, so nothing is forwarded.
-            string forwarded = arguments < 0 ? "" : commandLine.Substring(arguments).TrimStart();
+            string forwarded = argumentsStart < 0 ? "" : commandLine.Substring(argumentsStart).TrimStart();
             var start = new ProcessStartInfo(Path.Combine(root, "app", "chromay.exe"), forwarded);
             // Required so the environment variables below reach the child process.
             start.UseShellExecute = false;
